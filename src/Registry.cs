@@ -132,7 +132,7 @@ namespace Vector.CANalyzer.Registry
     [Flags()]
     public enum WindowType
     {
-        eMDI        = 0x01,
+        eMDI        = 0x01, eMDIWindow = eMDI,
         eDocking    = 0x02,
         eStandard   = 0x04,
         eAll        = 0x07
@@ -209,11 +209,24 @@ namespace Vector.CANalyzer.Registry
         eCANalyzerPro   = 0x08,
         eCANalyzerFun   = 0x10,
         eCANalyzerExp   = 0x20,
+        eCompact        = 0x40,
+        eMultiConfig    = 0x80,
+        eOffline        = 0x100,
+        eFile           = 0x200,
         /// <summary>
-        /// eAll is the OR of the six variant bits (0x01 through 0x20 gives 0x3F); a seventh variant
-        /// needs eAll widened to stay complete.
+        /// eAll is the OR of the ten variant bits (0x01 through 0x200 gives 0x3FF); an eleventh
+        /// variant needs eAll widened to stay complete.
         /// </summary>
-        eAll            = 0x3F,
+        eAll            = 0x3FF,
     }
     #endregion
+
+    /// <summary>
+    /// Where a window first docks; kinds that set no position keep None.
+    /// </summary>
+    public enum DockingPosition
+    {
+        None,
+        Left
+    }
 }

@@ -318,7 +318,7 @@ namespace Vector.CANalyzer.Registry
             ClassAttributes attrs = new ClassAttributes(classID, name, imgSmall, allowedApplicationType);
             // A null assembly string throws here. That exception escapes the static constructor
             // and fails the type initializer.
-            attrs.Assembly = assembly.ToLower();
+            attrs.Assembly = assembly.ToLowerInvariant();
             return attrs;
         }
 
@@ -359,13 +359,13 @@ namespace Vector.CANalyzer.Registry
         /// </summary>
         public static CLSID GetClassIdByAssemblyName(string assemblyName)
         {
-            assemblyName = assemblyName.ToLower();
+            assemblyName = assemblyName.ToLowerInvariant();
             // This is a linear scan that returns the first entry with a matching module name.
             // Several ids share a module name, and which of them comes first follows the
             // dictionary's enumeration order.
             foreach (KeyValuePair<CLSID, ClassAttributes> pair in sControlClasses)
             {
-                if (pair.Value.Assembly.Equals(assemblyName))
+                if (pair.Value.Assembly.Length != 0 && pair.Value.Assembly.Equals(assemblyName))
                 {
                     return pair.Key;
                 }

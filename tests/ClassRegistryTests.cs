@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using Vector.CANalyzer.Registry;
 using Xunit;
 
@@ -53,12 +54,24 @@ namespace Tests
         public void FindsAKindByModuleNameInAnyCasing()
         {
             Assert.Equal(CLSID.eTrace, ClassRegistry.GetClassIdByAssemblyName("VECTOR.CANalyzer.Trace"));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+                Assert.Equal(CLSID.eVTSystemControl, ClassRegistry.GetClassIdByAssemblyName("Vector.CANoe.VTSManualGUI"));
+                Assert.Equal(CLSID.eVTSystemControl, ClassRegistry.GetClassIdByAssemblyName("vector.canoe.vtsmanualgui"));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
         public void ModuleNameLookupErrors()
         {
             Assert.Equal(CLSID.eUnknownClass, ClassRegistry.GetClassIdByAssemblyName("Vector.CANalyzer.NoSuchWindow"));
+            Assert.Equal(CLSID.eUnknownClass, ClassRegistry.GetClassIdByAssemblyName(Get(CLSID.eSimulationSetup).Assembly));
             Assert.Throws<NullReferenceException>(() => ClassRegistry.GetClassIdByAssemblyName(null));
         }
 

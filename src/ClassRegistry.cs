@@ -304,8 +304,7 @@ namespace Vector.CANalyzer.Registry
         /// </summary>
         private static ClassAttributes RegisterNativeClass(CLSID classID, string name, Image imgSmall, ApplicationType allowedApplicationType = ApplicationType.eAll)
         {
-            ClassAttributes attrs = new ClassAttributes(classID, name, imgSmall, allowedApplicationType);
-            return attrs;
+            return new ClassAttributes(classID, name, imgSmall, allowedApplicationType);
         }
 
         /// <summary>
